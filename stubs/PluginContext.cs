@@ -1,0 +1,23 @@
+// Stand-in for the terminal's plugin API (Resto.Front.Api): its log writes "LEVEL message" lines
+// to standard output.
+using System;
+
+namespace Resto.Front.Api
+{
+    public static class PluginContext
+    {
+        public static readonly PluginLog Log = new PluginLog();
+    }
+
+    public class PluginLog
+    {
+        public void Info(string message) => Console.WriteLine("INFO " + message);
+
+        public void Warn(string message) => Console.WriteLine("WARN " + message);
+
+        public void Error(string message) => Console.WriteLine("ERROR " + message);
+
+        public void Error(string message, Exception exception) =>
+            Console.WriteLine("ERROR " + message + Environment.NewLine + exception);
+    }
+}
