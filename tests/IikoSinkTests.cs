@@ -30,23 +30,21 @@ namespace Plugin.Extension.Tests
         {
             var output = Capture(l => l.Error(new InvalidOperationException("boom"), "Failed"));
             Assert.Equal("ERROR Failed\nSystem.InvalidOperationException: boom\n", output);
+            output = Capture(l => l.Fatal(new InvalidOperationException("boom"), "Stopped"));
+            Assert.Equal("ERROR Stopped\nSystem.InvalidOperationException: boom\n", output);
         }
 
         [Fact]
         public void ErrorWithoutExceptionIsOneLine()
         {
             Assert.Equal("ERROR Failed\n", Capture(l => l.Error("Failed")));
+            Assert.Equal("ERROR Stopped\n", Capture(l => l.Fatal("Stopped")));
         }
 
         [Fact]
         public void OtherLevelsBecomeWarn()
         {
-            var output = Capture(l =>
-            {
-                l.Debug("Checked");
-                l.Fatal(new InvalidOperationException("boom"), "Stopped");
-            });
-            Assert.Equal("WARN Checked\nWARN Stopped\n", output);
+            Assert.Equal("WARN Checked\n", Capture(l => l.Debug("Checked")));
         }
 
         [Fact]

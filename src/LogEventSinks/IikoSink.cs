@@ -16,8 +16,8 @@ namespace Plugin.Extension.LogEventSinks
         }
 
         /// <summary>
-        /// Maps Serilog levels onto the terminal log: Error keeps its exception, Information
-        /// becomes Info, and every other level, including Debug, Verbose and Fatal, becomes Warn.
+        /// Maps Serilog levels onto the terminal log: Error and Fatal keep their exception,
+        /// Information becomes Info, and every other level, including Debug and Verbose, becomes Warn.
         /// </summary>
         public void Emit(LogEvent logEvent)
         {
@@ -26,13 +26,13 @@ namespace Plugin.Extension.LogEventSinks
 
             // This check must come before the plain Error branch, otherwise the exception would be
             // dropped.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception is not null)
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception is not null)
             {
                 PluginContext.Log.Error(message, logEvent.Exception);
                 return;
             }
 
-            if (logEvent.Level == LogEventLevel.Error)
+            if (logEvent.Level >= LogEventLevel.Error)
             {
                 PluginContext.Log.Error(message);
                 return;
