@@ -1,5 +1,4 @@
 using System;
-using Plugin.Extension;
 using Resto.Front.Api;
 using Serilog.Core;
 using Serilog.Events;
